@@ -68,6 +68,8 @@ public class SerialPictureBoxTests
     [Fact]
     public void BrowsingStopsAtBothEndsAndIgnoresPositionsOutside()
     {
+        box.First();
+        box.Last();
         box.Load(Path.Combine(Draw("a1.png", "a2.png", "a3.png"), "a1.png"));
         box.Prev();
         Shows(200);

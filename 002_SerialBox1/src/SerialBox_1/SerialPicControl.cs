@@ -44,7 +44,10 @@ namespace SerialBox_1
         {
             // Clears the previous series, so repeated Load calls replace the collection rather
             // than extend it.
+            // Its bitmaps are disposed to release their files; a placeholder stands in meanwhile.
             picListPos = 0;
+            this.Image = new Bitmap(10, 10);
+            foreach (Bitmap old in this.picList) old.Dispose();
             this.picList.Clear();
             this.SizeMode = PictureBoxSizeMode.Zoom;
 
@@ -100,6 +103,7 @@ namespace SerialBox_1
                 }
             }
 
+            if (this.picList.Count == 0) throw new FileNotFoundException("No file of the series exists.", file);
             this.picListPos = 0;
             this.Image = picList[picListPos];
             this.SetSize(this.scale);
@@ -150,6 +154,7 @@ namespace SerialBox_1
         /// </summary>
         public void First()
         {
+            if (this.picList.Count == 0) return;
             this.picListPos = 0;
             this.Image = this.picList[picListPos];
             this.SetSize(this.scale);
@@ -160,6 +165,7 @@ namespace SerialBox_1
         /// </summary>
         public void Last()
         {
+            if (this.picList.Count == 0) return;
             this.picListPos = this.picList.Count - 1;
             this.Image = this.picList[picListPos];
             this.SetSize(this.scale);
