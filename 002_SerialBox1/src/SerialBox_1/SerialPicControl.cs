@@ -77,7 +77,6 @@ namespace SerialBox_1
                 string addSymbols = "";
                 if (pos0 == 0)
                 {
-                    maxSerialNumber = 100;
                     addSymbols = "0";
                 }
 
